@@ -294,6 +294,40 @@ namespace ScanToolsPlusLink {
         [System.Runtime.InteropServices.TypeLibFunc(System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [System.Runtime.InteropServices.DispId(28)]
         public virtual extern void ScanAsync();
+
+        public virtual extern event _IScanningManagerEvents_OnDocCompleteEventHandler OnDocComplete;
+        public virtual extern event _IScanningManagerEvents_OnSheetAtPrintHeadEventHandler OnSheetAtPrintHead;
+        public virtual extern event _IScanningManagerEvents_OnSessionCompleteEventHandler OnSessionComplete;
+        public virtual extern event _IScanningManagerEvents_OnScanErrorEventHandler OnScanError;
+        public virtual extern event _IScanningManagerEvents_OnGeneralErrorEventHandler OnGeneralError;
+        public virtual extern event _IScanningManagerEvents_OnDiagDataAvailableEventHandler OnDiagDataAvailable;
+        public virtual extern event _IScanningManagerEvents_OnScannerButtonPressedEventHandler OnScannerButtonPressed;
+        public virtual extern event _IScanningManagerEvents_SessionInitEventHandler SessionInit;
+        public virtual extern event _IScanningManagerEvents_SheetAcquiredEventHandler SheetAcquired;
+        public virtual extern event _IScanningManagerEvents_FormIdentifiedEventHandler FormIdentified;
+        public virtual extern event _IScanningManagerEvents_ResolvedEventHandler Resolved;
+        public virtual extern event _IScanningManagerEvents_PreScoreEventHandler PreScore;
+        public virtual extern event _IScanningManagerEvents_XPrintEventHandler XPrint;
+        public virtual extern event _IScanningManagerEvents_ClipEventHandler Clip;
+        public virtual extern event _IScanningManagerEvents_DocStackedEventHandler DocStacked;
+        public virtual extern event _IScanningManagerEvents_DocCompleteEventHandler DocComplete;
+        public virtual extern event _IScanningManagerEvents_DocRejectedEventHandler DocRejected;
+        public virtual extern event _IScanningManagerEvents_DiagDataAvailableEventHandler DiagDataAvailable;
+        public virtual extern event _IScanningManagerEvents_ServerMessageBoxEventHandler ServerMessageBox;
+        public virtual extern event _IScanningManagerEvents_ScanErrorEventHandler ScanError;
+        public virtual extern event _IScanningManagerEvents_ScannerButtonPressedEventHandler ScannerButtonPressed;
+        public virtual extern event _IScanningManagerEvents_SessionCompleteEventHandler SessionComplete;
+        public virtual extern event _IScanningManagerEvents_DocInitEventHandler DocInit;
+        public virtual extern event _IScanningManagerEvents_DocCancelledEventHandler DocCancelled;
+        public virtual extern event _IScanningManagerEvents_PreTerminateEventHandler PreTerminate;
+        public virtual extern event _IScanningManagerEvents_SheetStackedEventHandler SheetStacked;
+        public virtual extern event _IScanningManagerEvents_SheetCancelledEventHandler SheetCancelled;
+        public virtual extern event _IScanningManagerEvents_SheetInitEventHandler SheetInit;
+        public virtual extern event _IScanningManagerEvents_SheetCompleteEventHandler SheetComplete;
+        public virtual extern event _IScanningManagerEvents_ScannerSearchEventHandler ScannerSearch;
+        public virtual extern event _IScanningManagerEvents_ScannerFoundEventHandler ScannerFound;
+        public virtual extern event _IScanningManagerEvents_WaitEventHandler Wait;
+        public virtual extern event _IScanningManagerEvents_ScannerSearchCompleteEventHandler ScannerSearchComplete;
     }
     public enum SerializationFormat {
         Unformatted = 0,
