@@ -173,8 +173,8 @@ namespace ScanToolsPlusLink
             }
         }
 
-        // Unadvises the first sink whose handler equals value; delegates of different events never
-        // match, as Equals compares their types.
+        // Unadvises the first sink whose handler equals value. The same method added to two events
+        // gives two handlers; Mono's Delegate.Equals ignores the delegate type, so it is compared too.
         private void Remove(Delegate value)
         {
             lock (this)
@@ -185,7 +185,7 @@ namespace ScanToolsPlusLink
                 for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
                 {
                     _IScanningManagerEvents_SinkHelper aSinkHelper = (_IScanningManagerEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (aSinkHelper.m_Delegate != null && aSinkHelper.m_Delegate.Equals(value))
+                    if (aSinkHelper.m_Delegate != null && aSinkHelper.m_Delegate.GetType() == value.GetType() && aSinkHelper.m_Delegate.Equals(value))
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);

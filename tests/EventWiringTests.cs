@@ -90,13 +90,13 @@ namespace ScanToolsPlusLink.Tests
             Assert.Empty(source.AskedIids);
 
             events.DocComplete += first;
-            events.DocComplete += Shared;
             events.SheetAcquired += Shared;
+            events.DocComplete += Shared;
             events.DocComplete += last;
 
             // The same method on another event is another handler: only DocComplete's sink goes.
             events.DocComplete -= Shared;
-            Assert.Equal(new[] { 2 }, source.Unadvised);
+            Assert.Equal(new[] { 3 }, source.Unadvised);
             source.Raise<_IScanningManagerEvents>(sink => sink.DocComplete(null));
             Assert.Equal(new[] { "first", "last" }, heard);
             heard.Clear();
@@ -105,7 +105,7 @@ namespace ScanToolsPlusLink.Tests
 
             // Dispose unadvises every sink still advised, then stops at releasing the stand-in.
             Assert.Throws<ArgumentException>(() => ((IDisposable)events).Dispose());
-            Assert.Equal(new[] { 2, 1, 3, 4 }, source.Unadvised);
+            Assert.Equal(new[] { 3, 1, 2, 4 }, source.Unadvised);
             Assert.Empty(source.Advised);
 
             // Removing the last handler unadvises it and goes on to release the connection point.
