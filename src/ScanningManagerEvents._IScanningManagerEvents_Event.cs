@@ -185,7 +185,7 @@ namespace ScanToolsPlusLink
                 for (int i = 0; i < m_aEventSinkHelpers.Count; i++)
                 {
                     _IScanningManagerEvents_SinkHelper aSinkHelper = (_IScanningManagerEvents_SinkHelper)m_aEventSinkHelpers[i];
-                    if (aSinkHelper.m_Delegate != null && aSinkHelper.m_Delegate.GetType() == value.GetType() && aSinkHelper.m_Delegate.Equals(value))
+                    if (aSinkHelper.m_Delegate != null && aSinkHelper.m_Delegate.Equals(value) && aSinkHelper.m_Delegate.GetType() == value.GetType())
                     {
                         m_aEventSinkHelpers.RemoveAt(i);
                         m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
