@@ -426,26 +426,22 @@ namespace ScanToolsPlusLink
 		#region private parts
 
 		// Work objects.
-		private System.WeakReference m_wkConnectionPointContainer;
+		private WeakReference m_wkConnectionPointContainer;
 		private ArrayList m_aEventSinkHelpers;
 		private IConnectionPoint m_ConnectionPoint;
 
 		// Method used to initialize the members used by this object.
 		private void Init()
 		{
-			IConnectionPoint pConnectionPoint = null;
-			// Passed to FindConnectionPoint as the IID of the outgoing event interface, so these
-			// bytes must stay as they are or the lookup returns no connection point.
-			Guid aUID = new Guid(new byte[]
-					{ 0x82,0x38,0xe7,0x8d,0x54,0x00,0xef,0x42,0xac,0x70,0xe9,0x19,0xb5,0x7f,0x3b,0x93 });
+			// Passed to FindConnectionPoint as the IID of the outgoing event interface.
+			Guid aUID = typeof(_IServerEvents).GUID;
 
 			// The container is held only weakly, so the event source must still be alive here. If
 			// it has been collected, Target is null and this call throws.
 			IConnectionPointContainer cpc = (IConnectionPointContainer)m_wkConnectionPointContainer.
 							 Target;
-			cpc.FindConnectionPoint(ref aUID, out pConnectionPoint);
+			cpc.FindConnectionPoint(ref aUID, out m_ConnectionPoint);
 
-			m_ConnectionPoint = pConnectionPoint;
 			// A fresh list is created each time Init runs, so it only ever holds sinks advised on
 			// the current connection point.
 			m_aEventSinkHelpers = new ArrayList();
@@ -471,12 +467,10 @@ namespace ScanToolsPlusLink
 			_IServerEvents_SinkHelper aSinkHelper = new _IServerEvents_SinkHelper();
 
 			// Advise the connection point.
-			int dwCookie = 0;
 			// The sink is advised before its delegate is set. An event arriving in between finds a
-			// null delegate and is dropped by the null check in LoadManagedUserExit.
-			m_ConnectionPoint.Advise(aSinkHelper, out dwCookie);
-			// This cookie is the only key Unadvise accepts for this sink.
-			aSinkHelper.m_dwCookie = dwCookie;
+			// null delegate and is dropped by the null check in LoadManagedUserExit. The cookie is
+			// the only key Unadvise accepts for this sink.
+			m_ConnectionPoint.Advise(aSinkHelper, out aSinkHelper.m_dwCookie);
 			aSinkHelper.m_LoadManagedUserExitDelegate = value;
 
 			// Keep track of this sink.
@@ -494,18 +488,18 @@ namespace ScanToolsPlusLink
 			{
 				// Iterate over the sink helpers to find the one that matches the
 				// value passed in.
-				uint nCount = (uint)m_aEventSinkHelpers.Count;
-				for (uint i = 0; i < nCount; i++)
+				int nCount = m_aEventSinkHelpers.Count;
+				for (int i = 0; i < nCount; i++)
 				{
 					_IServerEvents_SinkHelper aSinkHelper = 
-									 (_IServerEvents_SinkHelper)m_aEventSinkHelpers[(int)i];
+									 (_IServerEvents_SinkHelper)m_aEventSinkHelpers[i];
 					// Delegate Equals matches on target and method. Only the first matching sink
 					// is removed per call, so a handler added twice must be removed twice.
 					if (aSinkHelper.m_LoadManagedUserExitDelegate != null && 
 						 aSinkHelper.m_LoadManagedUserExitDelegate.Equals(value))
 					{
 						// Remove the sink helper from the list.
-						m_aEventSinkHelpers.RemoveAt((int)i);
+						m_aEventSinkHelpers.RemoveAt(i);
 
 						// Unadvise the corresponding sink.
 						this.m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
@@ -513,8 +507,7 @@ namespace ScanToolsPlusLink
 						// If we don't have anymore sink then clean up.
 						if (nCount == 1)
 						{
-							System.Runtime.InteropServices.Marshal.ReleaseComObject
-							 (this.m_ConnectionPoint);
+							Marshal.ReleaseComObject(this.m_ConnectionPoint);
 							this.m_ConnectionPoint = null;
 							this.m_aEventSinkHelpers = null;
 						}

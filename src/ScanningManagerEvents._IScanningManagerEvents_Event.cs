@@ -165,9 +165,7 @@ namespace ScanToolsPlusLink
                     Init();
 
                 _IScanningManagerEvents_SinkHelper aSinkHelper = new _IScanningManagerEvents_SinkHelper();
-                int dwCookie;
-                m_ConnectionPoint.Advise(aSinkHelper, out dwCookie);
-                aSinkHelper.m_dwCookie = dwCookie;
+                m_ConnectionPoint.Advise(aSinkHelper, out aSinkHelper.m_dwCookie);
                 aSinkHelper.m_Delegate = value;
                 m_aEventSinkHelpers.Add(aSinkHelper);
             }
