@@ -6,7 +6,6 @@ namespace ScanToolsPlusLink
 	using System.Runtime.InteropServices;
 	using System.Runtime.InteropServices.ComTypes;
 
-	// ScanToolsPlusLink.BitoneThresholdType
 	public enum BitoneThresholdType
 	{
 		/// <summary>
@@ -20,7 +19,6 @@ namespace ScanToolsPlusLink
 		dataManualBitone = 4
 	}
 
-	// ScanToolsPlusLink.BubbleType
 	public enum BubbleType
 	{
 		btBubble = 0,
@@ -28,7 +26,6 @@ namespace ScanToolsPlusLink
 		btTickMark = 2
 	}
 
-	// ScanToolsPlusLink.BubbleValue
 	[StructLayout(LayoutKind.Sequential, Pack = 4)]
 	public struct BubbleValue
 	{
@@ -36,7 +33,6 @@ namespace ScanToolsPlusLink
 		public BubbleType Style;
 	}
 
-	// ScanToolsPlusLink.ClipCoordinateSpace
 	public enum ClipCoordinateSpace
 	{
 		csOmr = 0,
@@ -45,7 +41,6 @@ namespace ScanToolsPlusLink
 		csHybrid = 3
 	}
 
-	// ScanToolsPlusLink.ClipRegion
 	[StructLayout(LayoutKind.Sequential, Pack = 4)]
 	public struct ClipRegion
 	{
@@ -56,7 +51,6 @@ namespace ScanToolsPlusLink
 		public SideOfSheet SideOfSheet;
 	}
 
-	// ScanToolsPlusLink.ClipCompressionMethod
 	public enum ClipCompressionMethod
 	{
 		cpmNone = 0,
@@ -67,7 +61,6 @@ namespace ScanToolsPlusLink
 		cpmLZW = 5
 	}
 
-	// ScanToolsPlusLink.ClipDepth
 	public enum ClipDepth
 	{
 		cdBitone = 0,
@@ -81,7 +74,6 @@ namespace ScanToolsPlusLink
 		cd8BitNonDropped = 8
 	}
 
-	// ScanToolsPlusLink.ClipRotation
 	public enum ClipRotation
 	{
 		rotNone = 0,
@@ -90,7 +82,6 @@ namespace ScanToolsPlusLink
 		rot270 = 3
 	}
 
-	// ScanToolsPlusLink.ClipAttributes
 	[StructLayout(LayoutKind.Sequential, Pack = 4)]
 	public struct ClipAttributes
 	{
@@ -114,7 +105,6 @@ namespace ScanToolsPlusLink
 		public int Tag;
 	}
 
-	// ScanToolsPlusLink.DualStreamMode
 	public enum DualStreamMode
 	{
 		Disabled = 0,
@@ -122,7 +112,6 @@ namespace ScanToolsPlusLink
 		NonDroppedBitone = 2
 	}
 
-	// ScanToolsPlusLink.ExitPointEnum
 	public enum ExitPointEnum
 	{
 		L_EVENT_NOTINEXIT = 0,
@@ -173,7 +162,6 @@ namespace ScanToolsPlusLink
 		L_EVENT_CLEANUP = 99
 	}
 
-	// ScanToolsPlusLink.EditState
 	public enum EditState
 	{
 		esPass = 0,
@@ -183,7 +171,6 @@ namespace ScanToolsPlusLink
 		esOnlineCorr = 4
 	}
 
-	// ScanToolsPlusLink.IClip
 	[Guid("A223CE20-0C47-4CD3-82A3-74FBC6C824E6")]
 	[ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
 	public interface IClip
@@ -199,7 +186,6 @@ namespace ScanToolsPlusLink
 		void WriteToStream([In]IStream pStream);
 	}
 
-	// ScanToolsPlusLink.Clip
 	[Guid("A5F96B9D-00D2-450D-B93D-FA5C7C06B79B")]
 	[ComImport, ClassInterface(ClassInterfaceType.None)]
 	public class ClipClass : IClip, Clip
@@ -215,7 +201,6 @@ namespace ScanToolsPlusLink
 		public virtual extern void WriteToStream([In]IStream pStream);
 	}
 
-	// ScanToolsPlusLink.ClipHelper
 	[Guid("42F41D84-2BBC-42CF-9915-01AE577505CF")]
 	[ComImport, ClassInterface(ClassInterfaceType.None)]
 	public class ClipHelperClass : IClipHelper, ClipHelper
@@ -293,7 +278,6 @@ namespace ScanToolsPlusLink
 		public virtual extern Clip GetClip5([In]SideOfSheet SideOfSheet);
 	}
 
-	// ScanToolsPlusLink.ClipReader
 	[Guid("E93D8DD2-3E00-4041-B6D5-FFE4D9A84C13")]
 	[ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
 	public class ClipReaderClass : IClipReader, ClipReader
@@ -316,7 +300,6 @@ namespace ScanToolsPlusLink
 		public virtual extern void Open2([In, MarshalAs(UnmanagedType.BStr)] string AppDefFile, [In, MarshalAs(UnmanagedType.BStr)] string ClipFile);
 	}
 
-	// ScanToolsPlusLink.ClipServer
 	[Guid("49CA0EFA-47C1-4BC8-9469-7E1EE1520CD5")]
 	[ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
 	public class ClipServerClass : IClipServer, ClipServer
@@ -342,7 +325,6 @@ namespace ScanToolsPlusLink
 		public virtual extern Clip GetClip([In]int Tag);
 	}
 
-	// ScanToolsPlusLink.Clips
 	[Guid("FD576DE1-01D2-4C71-9872-B5843CF923B4")]
 	[ComImport, ClassInterface(ClassInterfaceType.None)]
 	public class ClipsClass : IClips, Clips, IEnumerable
@@ -356,7 +338,6 @@ namespace ScanToolsPlusLink
 		public virtual extern System.Collections.IEnumerator GetEnumerator();
 	}
 
-	// ScanToolsPlusLink.DataService
 	[Guid("A99008C2-EAA9-44ED-BA1A-22609361AB21")]
 	[ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FAggregatable), ComImport]
 	public class DataServiceClass : IDataService, DataService
@@ -375,7 +356,6 @@ namespace ScanToolsPlusLink
 		public virtual extern bool ShowCorrectionDialog([In, MarshalAs(UnmanagedType.Interface)] Document Document);
 	}
 
-	// ScanToolsPlusLink.Document
 	[Guid("74C8CCE2-1EC8-405E-9BA4-224FB072C901")]
 	[ComImport, ClassInterface(ClassInterfaceType.None)]
 	public class DocumentClass : IDocument, Document
@@ -384,8 +364,6 @@ namespace ScanToolsPlusLink
 		[return: MarshalAs(UnmanagedType.BStr)]
 		public virtual extern string ExecuteQuery([In, MarshalAs(UnmanagedType.BStr)] string SQLStatement);
 	}
-
-	// ScanToolsPlusLink._IServerEvents
 
 	// The type is a .NET implementation of the COM source interface. 
 	[ClassInterface(ClassInterfaceType.None)]
