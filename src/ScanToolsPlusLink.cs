@@ -1,8 +1,6 @@
 namespace ScanToolsPlusLink
 {
-    using System;
     using System.Collections;
-    using System.Collections.Generic;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System.Runtime.InteropServices.CustomMarshalers;
