@@ -133,8 +133,8 @@ namespace ScanToolsPlusLink {
         ScannerNotFound = 5
     }
     /// <summary>
-    /// The only coclass here with FCanCreate, so it can be created directly; events from
-    /// _IScanningManagerEvents arrive through the ComSourceInterfaces connection point.
+    /// Marked FCanCreate, so it can be created directly; events from _IScanningManagerEvents
+    /// arrive through the ComSourceInterfaces connection point.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.ComSourceInterfaces("ScanToolsPlusLink._IScanningManagerEvents\0\0")]
