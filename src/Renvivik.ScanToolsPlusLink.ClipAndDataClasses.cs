@@ -371,7 +371,8 @@ namespace ScanToolsPlusLink
 	public sealed class _IServerEvents_SinkHelper : _IServerEvents
 	{
 		/// <summary>
-		/// The provider sets these fields directly after Advise. The cookie stays 0 until then.
+		/// Advise writes the cookie and the provider sets the delegate right after. The cookie stays 0
+		/// until then.
 		/// </summary>
 		public _IServerEvents_LoadManagedUserExitEventHandler m_LoadManagedUserExitDelegate;
 		public int m_dwCookie;
